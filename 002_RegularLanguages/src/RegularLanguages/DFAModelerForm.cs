@@ -72,7 +72,6 @@ namespace RegularLanguages
 			// okButton
 			// 
 			this.okButton.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-			this.okButton.DialogResult = DialogResult.OK;
 			this.okButton.Location = new Point(405, 531);
 			this.okButton.Name = "okButton";
 			this.okButton.Size = new Size(75, 23);
@@ -257,7 +256,7 @@ namespace RegularLanguages
 		/// </summary>
 		private bool BuildDFA()
 		{
-			dfa=null;
+			this.dfa=null;
 			if (dfaTextBox.Lines.Length<2)
 			{
 				MessageBox.Show("Each DFA representation should have at least two lines of text.", "Warning");
@@ -453,8 +452,11 @@ namespace RegularLanguages
 		private void okButton_Click(object sender, EventArgs e)
 		{
 			// The dialog stays open when the table fails to parse, and the warning has already
-			// been shown.
+			// been shown. OK sets the result itself: Mono closes a dialog as soon as a button
+			// sets it, before this handler runs.
 			canClose=BuildDFA();
+			if (canClose)
+				DialogResult=DialogResult.OK;
 		}
 
 		private void cancelButton_Click(object sender, EventArgs e)

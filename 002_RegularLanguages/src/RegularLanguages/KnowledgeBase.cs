@@ -49,12 +49,12 @@ namespace RegularLanguages
 		/// <returns>
 		/// String representation of an <see cref="T:RegularLanguages.WordAccept`1"/> object.
 		/// </returns>
-		public string ToString(object separator)
+		public string ToString(string separator)
 		{
 			StringBuilder sb = new StringBuilder();
 			// An empty word is shown as a single placeholder symbol, so it stays visible in
 			// tab-separated output.
-			if (word.Count == 0) sb.Append("\u029e"); else sb.Append(word.ToString(separator));
+			if (word.Length == 0) sb.Append("\u029e"); else sb.Append(word.ToString(separator));
 			// Word and label are split by a tab, followed by '+' for accepted or '-' for rejected,
 			// for example "ab\t+".
 			sb.Append("\t");

@@ -104,7 +104,10 @@ namespace RegularLanguages
             RestartingAutomatonServer.restartingAutomaton = restartingAutomaton;
 
             ChannelServices.RegisterChannel(channel, false);
-            RemotingConfiguration.RegisterWellKnownServiceType(typeof(RestartingAutomatonService), serviceName, WellKnownObjectMode.Singleton);
+            // A name stays registered after the channel is unregistered; registering it again
+            // throws, so a server run again under the same name registers it only once.
+            if (Array.Find(RemotingConfiguration.GetRegisteredWellKnownServiceTypes(), entry => entry.ObjectUri == serviceName) == null)
+                RemotingConfiguration.RegisterWellKnownServiceType(typeof(RestartingAutomatonService), serviceName, WellKnownObjectMode.Singleton);
 
             while (!backgroundWorker.CancellationPending)
                 Thread.Sleep(100);

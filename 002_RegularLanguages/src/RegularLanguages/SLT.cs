@@ -53,6 +53,7 @@ namespace RegularLanguages
             this.k = sltData.GetSLTK();
             this.InitializeEventHandlers();
             this.CreateInternalRepresentation();
+            this.Rebuild();
             this.CheckConsistency();
         }
 

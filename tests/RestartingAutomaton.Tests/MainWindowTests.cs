@@ -1,0 +1,151 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Serialization;
+using DragAndDrop;
+using RegularLanguages;
+using Xunit;
+
+namespace RestartingAutomaton.Tests
+{
+    public class MainWindowTests
+    {
+        /// <summary>
+        /// Hands the list the mouse and drag events that the user's hand would.
+        /// </summary>
+        private class UserListView : DragAndDropListView
+        {
+            public void ClickAt(Point point)
+            {
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+            }
+
+            public void Drop(ListViewItem item, Point point)
+            {
+                Point screen = PointToScreen(point);
+                DragEventArgs e = new DragEventArgs(new DataObject(item), 0, screen.X, screen.Y, DragDropEffects.Move, DragDropEffects.Move);
+                OnDragOver(e);
+                OnDragDrop(e);
+            }
+        }
+
+        private static UserListView RuleList(Form form)
+        {
+            UserListView list = new UserListView();
+            list.View = View.Details;
+            list.AllowReorder = true;
+            list.Columns.Add("Name", 100);
+            list.Columns.Add("Language", 200);
+            foreach (string name in new[] { "A00", "A01", "A02", "A03" })
+                list.Items.Add(name).SubItems.Add("null");
+            list.Dock = DockStyle.Fill;
+            form.Controls.Add(list);
+            form.Show();
+            return list;
+        }
+
+        [Fact]
+        public void ARuleDraggedBelowAnotherMovesThere()
+        {
+            using (Form form = new Form())
+            {
+                UserListView list = RuleList(form);
+                Rectangle target = list.Items[2].Bounds;
+
+                list.Drop(list.Items[0], new Point(10, target.Bottom - 2));
+
+                Assert.Equal(new[] { "A01", "A02", "A00", "A03" }, list.Items.Cast<ListViewItem>().Select(item => item.Text));
+                list.Drop(list.Items[3], new Point(10, list.Items[0].Bounds.Top + 1));
+                Assert.Equal(new[] { "A03", "A01", "A02", "A00" }, list.Items.Cast<ListViewItem>().Select(item => item.Text));
+            }
+        }
+
+        [Fact]
+        public void TheCellLastClickedIsKnownByRowAndColumn()
+        {
+            using (Form form = new Form())
+            {
+                UserListView list = RuleList(form);
+                Rectangle cell = list.Items[1].SubItems[1].Bounds;
+
+                list.ClickAt(new Point(cell.Left + 5, cell.Top + 2));
+                Assert.Equal(1, list.SelectedRow);
+                Assert.Equal(1, list.SelectedCol);
+
+                list.ClickAt(new Point(5, list.Items[3].Bounds.Bottom + 20));
+                Assert.Equal(-1, list.SelectedRow);
+                Assert.Equal(-1, list.SelectedCol);
+            }
+        }
+
+        [Fact]
+        public void TheModelerParsesATableTypedByHandIntoADFA()
+        {
+            using (DFAModelerForm form = new DFAModelerForm(Example.Alphabet))
+            {
+                form.Show();
+                Example.Find<TextBox>(form, "dfaTextBox").Text = "        a    b\r\n ->  0    0    1\r\n <-  1    0    1";
+                Example.Find<TextBox>(form, "commentTextBox").Text = "ends in b";
+                Example.Find<Button>(form, "okButton").PerformClick();
+
+                ILanguage<char> language = form.Language;
+
+                Assert.Equal("ends in b", language.ToString());
+                Assert.True(language.Decide(new GenericString<char>("aab")));
+                Assert.False(language.Decide(new GenericString<char>("ba")));
+                Assert.False(language.Decide(GenericString<char>.EmptyWord));
+            }
+        }
+
+        [Fact]
+        public void ADFAGivenAsXMLReadsBackTheSame()
+        {
+            DFA<char> dfa = new DFA<char>(Example.Alphabet, 2);
+            dfa.SetArc(0, 1, 'a');
+            dfa.SetArc(1, 0, 'a');
+            dfa.SetArc(0, 0, 'b');
+            dfa.SetArc(1, 1, 'b');
+            dfa.SetAcceptState(1);
+            dfa.Comment = "odd number of a";
+            XmlSerializer serializer = new XmlSerializer(typeof(DFAXML<char>));
+            StringWriter writer = new StringWriter();
+            serializer.Serialize(writer, new DFAXML<char>(dfa));
+
+            XmlReaderSettings readerSettings = new XmlReaderSettings();
+            readerSettings.DtdProcessing = DtdProcessing.Prohibit;
+            readerSettings.XmlResolver = null;
+            DFAXML<char> dfaXML = serializer.Deserialize(XmlReader.Create(new StringReader(writer.ToString()), readerSettings)) as DFAXML<char>;
+            DFA<char> read = new DFA<char>(dfaXML);
+
+            Assert.Equal(dfa, read);
+            Assert.Equal("odd number of a", read.Comment);
+        }
+
+        [Fact]
+        public void ThePortBoxTakesDigitsOnlyAndReadsZeroWithoutANumber()
+        {
+            using (ServerForm form = new ServerForm(Example.Automaton()))
+            {
+                NumericTextBox port = Example.Find<NumericTextBox>(form, "channelPortTextBox");
+                Assert.Equal(8001, port.IntValue);
+                port.Text = "";
+                Assert.Equal(0, port.IntValue);
+                port.Text = "99999999999";
+                Assert.Equal(0, port.IntValue);
+
+                KeyPressEventArgs letter = new KeyPressEventArgs('x');
+                typeof(NumericTextBox).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(port, new object[] { letter });
+                Assert.True(letter.Handled);
+            }
+        }
+
+        [Fact]
+        public void TheAboutBoxReadsItsDescription()
+        {
+            using (AboutForm form = new AboutForm())
+                Assert.Contains("restarting automata", Example.Find<Label>(form, "labelDescription").Text);
+        }
+    }
+}
