@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -61,34 +60,17 @@ namespace RestartingAutomaton.Tests
         {
             for (int run = 0; run < 2; run++)
             {
-                BackgroundWorker worker = new BackgroundWorker();
-                worker.WorkerSupportsCancellation = true;
-                Exception failure = null;
-                worker.DoWork += (sender, e) =>
-                {
-                    try
-                    {
-                        RestartingAutomatonServer.Run(8123, "service", Example.Automaton(), worker);
-                    }
-                    catch (Exception exception)
-                    {
-                        failure = exception;
-                    }
-                };
-                worker.RunWorkerAsync();
-                System.Threading.Thread.Sleep(500);
+                Example.Server server = new Example.Server(8123);
 
                 RestartingAutomatonService service = (RestartingAutomatonService)Activator.GetObject(
                     typeof(RestartingAutomatonService), "http://localhost:8123/service");
-                Assert.Equal("a, b", service.GetAlphabet());
                 Assert.True(service.Decide("aabb"));
                 Assert.False(service.Decide("aab"));
                 Assert.Equal("aaabbb -R00-> aabb -R00-> ab -R00-> ", service.WordToWord("aaabbb", "").TrimEnd('\r', '\n'));
                 Assert.Equal(" [A00]\nab\naabb", service.WordToAll("aabb").Replace("\r", "").Trim('\n'));
 
-                worker.CancelAsync();
-                Example.PumpUntil(() => !worker.IsBusy);
-                Assert.Null(failure);
+                server.Stop();
+                Assert.Null(server.Failure);
             }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 using RegularLanguages;
 
@@ -49,6 +50,41 @@ namespace RestartingAutomaton.Tests
                     words.Add(words[i] + "b");
                 }
             return words.ConvertAll(word => new GenericString<char>(word));
+        }
+
+        /// <summary>
+        /// Runs the program's server for the example automaton on a background worker, as the
+        /// Server dialog does, until Stop; a failure of the run is kept in Failure.
+        /// </summary>
+        public sealed class Server
+        {
+            private BackgroundWorker worker = new BackgroundWorker();
+
+            public Exception Failure;
+
+            public Server(int port)
+            {
+                worker.WorkerSupportsCancellation = true;
+                worker.DoWork += (sender, e) =>
+                {
+                    try
+                    {
+                        RestartingAutomatonServer.Run(port, "service", Automaton(), worker);
+                    }
+                    catch (Exception exception)
+                    {
+                        Failure = exception;
+                    }
+                };
+                worker.RunWorkerAsync();
+                System.Threading.Thread.Sleep(500);
+            }
+
+            public void Stop()
+            {
+                worker.CancelAsync();
+                PumpUntil(() => !worker.IsBusy);
+            }
         }
 
         public static T Find<T>(Control form, string name) where T : Control
