@@ -221,7 +221,6 @@ namespace RegularLanguages
 			this.decideTextBox.Name = "decideTextBox";
 			this.decideTextBox.Size = new Size(387, 23);
 			this.decideTextBox.TabIndex = 6;
-			this.decideTextBox.KeyUp += new KeyEventHandler(this.decideTextBox_KeyUp);
 			this.decideTextBox.KeyDown += new KeyEventHandler(this.decideTextBox_KeyDown);
 			// 
 			// decideButton
@@ -455,17 +454,17 @@ namespace RegularLanguages
 		}
 
 		/// <summary>
-		/// Deciding on key-down and clearing on key-up lets the word be read before the box is
-		/// emptied.
+		/// Decides and clears on key-down, as RegexForm does: the key-up of Enter goes to the
+		/// message box, and the suppressed key press keeps a line break out of the word.
 		/// </summary>
 		private void decideTextBox_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Return) Decide();
-		}
-
-		private void decideTextBox_KeyUp(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Return) decideTextBox.Clear();
+			if (e.KeyCode == Keys.Return)
+			{
+				e.SuppressKeyPress = true;
+				Decide();
+				decideTextBox.Clear();
+			}
 		}
 
 		private void okButton_Click(object sender, EventArgs e)

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Text;
 using System.Windows.Forms;
 using SimpleTextParser;
 
 namespace RegularLanguages
 {
     /// <summary>
-    /// Reads and writes the word lists that the user types in the language dialogs.
+    /// Reads the word lists that the user types in the language dialogs.
     /// </summary>
     public static class WordListParser
     {
@@ -33,20 +32,6 @@ namespace RegularLanguages
                 words.Add(new GenericString<char>(token.word));
             }
             return words;
-        }
-
-        /// <summary>
-        /// Writes the words one a line, the empty word as '', so that Parse reads them back.
-        /// </summary>
-        public static string ToText(IEnumerable<GenericString<char>> words)
-        {
-            StringBuilder sb = new StringBuilder();
-            foreach (GenericString<char> word in words)
-            {
-                sb.Append(word.Length == 0 ? "''" : word.ToString());
-                sb.Append("\r\n");
-            }
-            return sb.ToString();
         }
     }
 }
