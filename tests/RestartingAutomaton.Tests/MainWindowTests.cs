@@ -1,6 +1,8 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
@@ -80,6 +82,47 @@ namespace RestartingAutomaton.Tests
             }
         }
 
+        private static object Call(RestartingAutomatonForm form, string method, params object[] arguments)
+        {
+            return typeof(RestartingAutomatonForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, arguments);
+        }
+
+        [Fact]
+        public void TheMainWindowRunsOnlyItsCheckedCompleteAndShorteningRules()
+        {
+            using (RestartingAutomatonForm form = new RestartingAutomatonForm())
+            {
+                typeof(RestartingAutomatonForm).GetField("alphabet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Example.Alphabet);
+                ListView accepting = Example.Find<ListView>(form, "acceptingMetainstructionListView");
+                ListView reducing = Example.Find<ListView>(form, "reducingMetainstructionListView");
+                Call(form, "addAcceptingMetainstructionButton_Click", null, EventArgs.Empty);
+                Call(form, "addAcceptingMetainstructionButton_Click", null, EventArgs.Empty);
+                Call(form, "addReducingMetainstructionButton_Click", null, EventArgs.Empty);
+                accepting.Items[0].SubItems[1].Tag = new LanguageRegex<char>(Example.Alphabet, "^$");
+                reducing.Items[0].SubItems[1].Tag = new LanguageRegex<char>(Example.Alphabet, "^a*$");
+                reducing.Items[0].SubItems[2].Text = "ab";
+                reducing.Items[0].SubItems[4].Tag = new LanguageRegex<char>(Example.Alphabet, "^b*$");
+                Func<RestartingAutomaton<char>> automaton = () => (RestartingAutomaton<char>)typeof(RestartingAutomatonForm)
+                    .GetField("restartingAutomaton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+                // A01 has no language yet: the run is refused until it is unchecked.
+                Assert.False((bool)Call(form, "UIToData", true, true, false));
+                accepting.Items[1].Checked = false;
+                Assert.True((bool)Call(form, "UIToData", true, true, false));
+                Assert.True(automaton().Decide(new GenericString<char>("aabb")));
+
+                reducing.Items[0].Checked = false;
+                Assert.True((bool)Call(form, "UIToData", true, true, false));
+                Assert.False(automaton().Decide(new GenericString<char>("aabb")));
+
+                reducing.Items[0].Checked = true;
+                reducing.Items[0].SubItems[3].Text = "ba";
+                Assert.False((bool)Call(form, "UIToData", true, true, false));
+                Assert.True((bool)Call(form, "UIToData", false, false, false));
+                Assert.Equal(2, automaton().AcceptingMetainstructions.Count);
+            }
+        }
+
         [Fact]
         public void TheModelerParsesATableTypedByHandIntoADFA()
         {
@@ -136,7 +179,7 @@ namespace RestartingAutomaton.Tests
                 Assert.Equal(0, port.IntValue);
 
                 KeyPressEventArgs letter = new KeyPressEventArgs('x');
-                typeof(NumericTextBox).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(port, new object[] { letter });
+                typeof(NumericTextBox).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(port, new object[] { letter });
                 Assert.True(letter.Handled);
             }
         }
