@@ -323,9 +323,7 @@ namespace RegularLanguages
 			InitializeComponent();
 			alphabet = AlphabetForm.AskAlphabet();
 			// Without an alphabet slt stays null and the Load handler closes the dialog.
-			if (alphabet == null)
-				slt = null;
-			else
+			if (alphabet != null)
 			{
 				slt = new SLT<char>(alphabet, 2);
 				DataToUI();
@@ -469,18 +467,8 @@ namespace RegularLanguages
 
 		private void okButton_Click(object sender, EventArgs e)
 		{
-			int k = ReadK();
-			if (k == 0)
-			{
-				canClose = false;
-				return;
-			}
-			if (k != slt.K)
-			{
-				slt.K = k;
-				RefreshViews();
-			}
-			canClose = Language != null;
+			// ReadK warns about a k that is not positive; Language applies the k typed.
+			canClose = ReadK() != 0 && Language != null;
 			if (canClose)
 				DialogResult = DialogResult.OK;
 		}
