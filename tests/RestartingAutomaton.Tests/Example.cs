@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using RegularLanguages;
 
@@ -90,6 +91,30 @@ namespace RestartingAutomaton.Tests
         public static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Runs open, which shows a dialog modally, and once the first visible form of type T that
+        /// fits is up hands it to answer, as the user's hand would; returns that form.
+        /// </summary>
+        public static T Answer<T>(Action open, Func<T, bool> fits, Action<T> answer) where T : Form
+        {
+            T dialog = null;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (sender, e) =>
+            {
+                dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible && fits(form));
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
+            return dialog;
         }
 
         /// <summary>

@@ -105,6 +105,26 @@ namespace RestartingAutomaton.Tests
         }
 
         [Fact]
+        public void EnterInTheDFAPreviewDecidesAndEmptiesTheBox()
+        {
+            using (DFAPreviewForm form = new DFAPreviewForm(DFA<char>.CreateAcceptingDFA(ab)))
+            {
+                form.Show();
+                TextBox decide = Example.Find<TextBox>(form, "decideTextBox");
+                MethodInfo keyDown = typeof(DFAPreviewForm).GetMethod("decideTextBox_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                KeyEventArgs enter = new KeyEventArgs(Keys.Return);
+                decide.Text = "ab";
+
+                Form answer = Example.Answer<Form>(() => keyDown.Invoke(form, new object[] { decide, enter }),
+                    box => box.Text == "Information", box => box.Close());
+
+                Assert.NotNull(answer);
+                Assert.Equal("", decide.Text);
+                Assert.True(enter.SuppressKeyPress);
+            }
+        }
+
+        [Fact]
         public void RegexFormGivesTheLanguageOfAValidPatternOnly()
         {
             using (RegexForm form = new RegexForm(ab))

@@ -124,6 +124,35 @@ namespace RestartingAutomaton.Tests
         }
 
         [Fact]
+        public void EnterInTheFromAndToBoxesTakesOnlyAWordOfTheAlphabetAndEmptiesTheBoxEitherWay()
+        {
+            using (RestartingAutomatonForm form = new RestartingAutomatonForm())
+            {
+                form.Show();
+                typeof(RestartingAutomatonForm).GetField("alphabet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Example.Alphabet);
+                Call(form, "addReducingMetainstructionButton_Click", null, EventArgs.Empty);
+                ListViewItem row = Example.Find<ListView>(form, "reducingMetainstructionListView").Items[0];
+                row.Selected = true;
+                TextBox from = Example.Find<TextBox>(form, "fromWordTextBox");
+                TextBox to = Example.Find<TextBox>(form, "toWordTextBox");
+                KeyEventArgs enter = new KeyEventArgs(Keys.Return);
+
+                from.Text = "ab";
+                Call(form, "fromWordTextBox_KeyDown", from, enter);
+                Assert.Equal("ab", row.SubItems[2].Text);
+                Assert.Equal("", from.Text);
+                Assert.True(enter.SuppressKeyPress);
+
+                to.Text = "abc";
+                Form warning = Example.Answer<Form>(() => Call(form, "toWordTextBox_KeyDown", to, new KeyEventArgs(Keys.Return)),
+                    box => box.Text == "Warning", box => box.Close());
+                Assert.NotNull(warning);
+                Assert.Equal("", row.SubItems[3].Text);
+                Assert.Equal("", to.Text);
+            }
+        }
+
+        [Fact]
         public void TheModelerParsesATableTypedByHandIntoADFA()
         {
             using (DFAModelerForm form = new DFAModelerForm(Example.Alphabet))

@@ -50,7 +50,6 @@ namespace RegularLanguages
             this.decideTextBox.Name = "decideTextBox";
             this.decideTextBox.Size = new System.Drawing.Size(387, 23);
             this.decideTextBox.TabIndex = 2;
-            this.decideTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.decideTextBox_KeyUp);
             this.decideTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.decideTextBox_KeyDown);
             // 
             // decideButton

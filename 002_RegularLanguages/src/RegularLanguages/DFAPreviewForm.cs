@@ -50,17 +50,17 @@ namespace RegularLanguages
 		}
 
 		/// <summary>
-		/// Deciding on key-down and clearing on key-up lets the word be read before the box is
-		/// emptied.
+		/// Decides and clears on key-down, as RegexForm does: the key-up of Enter goes to the
+		/// message box, and the suppressed key press keeps a line break out of the word.
 		/// </summary>
 		private void decideTextBox_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Return) Decide();
-		}
-
-		private void decideTextBox_KeyUp(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Return) decideTextBox.Clear();
+			if (e.KeyCode == Keys.Return)
+			{
+				e.SuppressKeyPress = true;
+				Decide();
+				decideTextBox.Clear();
+			}
 		}
 
 		private void saveButton_Click(object sender, EventArgs e)

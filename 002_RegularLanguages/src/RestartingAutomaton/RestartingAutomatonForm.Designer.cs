@@ -351,7 +351,6 @@ namespace RestartingAutomaton
             this.toWordTextBox.Size = new System.Drawing.Size(156, 20);
             this.toWordTextBox.TabIndex = 1;
             this.toWordTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.toWordTextBox_KeyDown);
-            this.toWordTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.toWordTextBox_KeyUp);
             // 
             // fromWordTextBox
             // 
@@ -364,7 +363,6 @@ namespace RestartingAutomaton
             this.fromWordTextBox.Size = new System.Drawing.Size(156, 20);
             this.fromWordTextBox.TabIndex = 0;
             this.fromWordTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.fromWordTextBox_KeyDown);
-            this.fromWordTextBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.fromWordTextBox_KeyUp);
             // 
             // rightLanguageGroupBox
             // 

@@ -417,34 +417,27 @@ namespace RestartingAutomaton {
 
         private void fromWordTextBox_KeyDown(object sender, KeyEventArgs e) {
             // The text is written to the selected row only when every letter is in the alphabet.
-            // KeyUp then clears the box, whether or not it was accepted.
-            if (e.KeyCode == Keys.Return)
+            // The box is then cleared here, whether or not it was accepted: the key-up of Enter
+            // goes to the message box, and the suppressed key press keeps a line break out of it.
+            if (e.KeyCode == Keys.Return) {
+                e.SuppressKeyPress = true;
                 if (!alphabet.Contains(fromWordTextBox.Text))
                     System.Windows.Forms.MessageBox.Show("All the letters of the from-word must be from the alphabet.", "Warning");
                 else
                     this.reducingMetainstructionListView.SelectedItems[0].SubItems[2].Text = this.fromWordTextBox.Text;
-        }
-
-        /// <summary>
-        /// Clearing happens on KeyUp, not KeyDown, so the KeyDown handler still reads the typed
-        /// text before it is cleared.
-        /// </summary>
-        private void fromWordTextBox_KeyUp(object sender, KeyEventArgs e) {
-            if (e.KeyCode == Keys.Return)
-                this.fromWordTextBox.Clear();                    
+                this.fromWordTextBox.Clear();
+            }
         }
 
         private void toWordTextBox_KeyDown(object sender, KeyEventArgs e) {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return) {
+                e.SuppressKeyPress = true;
                 if (!alphabet.Contains(toWordTextBox.Text))
                     System.Windows.Forms.MessageBox.Show("All the letters of the to-word must be from the alphabet.", "Warning");
                 else
                     this.reducingMetainstructionListView.SelectedItems[0].SubItems[3].Text = this.toWordTextBox.Text;
-        }
-
-        private void toWordTextBox_KeyUp(object sender, KeyEventArgs e) {
-            if (e.KeyCode == Keys.Return)
-                this.toWordTextBox.Clear();                                    
+                this.toWordTextBox.Clear();
+            }
         }
 
         private void acceptingNameTextBox_KeyDown(object sender, KeyEventArgs e) {
