@@ -153,6 +153,29 @@ namespace RestartingAutomaton.Tests
         }
 
         [Fact]
+        public void AnEditedLanguageIsTakenFromItsDialogWhichIsThenDisposed()
+        {
+            using (RestartingAutomatonForm form = new RestartingAutomatonForm())
+            {
+                form.Show();
+                typeof(RestartingAutomatonForm).GetField("alphabet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Example.Alphabet);
+                Call(form, "addAcceptingMetainstructionButton_Click", null, EventArgs.Empty);
+                ListViewItem.ListViewSubItem cell = Example.Find<ListView>(form, "acceptingMetainstructionListView").Items[0].SubItems[1];
+                cell.Tag = new LanguageRegex<char>(Example.Alphabet, "^a*$");
+
+                RegexForm dialog = Example.Answer<RegexForm>(() => Call(form, "LanguageEdit", cell), box => true, box =>
+                {
+                    Example.Find<TextBox>(box, "patternTextBox").Text = "^b*$";
+                    Example.Find<Button>(box, "okButton").PerformClick();
+                });
+
+                Assert.Equal("^b*$", cell.Text);
+                Assert.True(((ILanguage<char>)cell.Tag).Decide(new GenericString<char>("bb")));
+                Assert.True(dialog.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void TheModelerParsesATableTypedByHandIntoADFA()
         {
             using (DFAModelerForm form = new DFAModelerForm(Example.Alphabet))

@@ -134,10 +134,12 @@ namespace RegularLanguages
 		/// </summary>
 		public static Alphabet<char> AskAlphabet()
 		{
-			AlphabetForm alphabetForm = new AlphabetForm();
-			if (alphabetForm.ShowDialog() != DialogResult.OK || alphabetForm.Alphabet == "")
-				return null;
-			return new Alphabet<char>(alphabetForm.Alphabet);
+			using (AlphabetForm alphabetForm = new AlphabetForm())
+			{
+				if (alphabetForm.ShowDialog() != DialogResult.OK || alphabetForm.Alphabet == "")
+					return null;
+				return new Alphabet<char>(alphabetForm.Alphabet);
+			}
 		}
 
 		private void okButton_Click(object sender, EventArgs e)

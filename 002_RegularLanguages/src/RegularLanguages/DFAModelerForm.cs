@@ -387,6 +387,7 @@ namespace RegularLanguages
 			{
 				DFAPreviewForm dfaPreviewForm=new DFAPreviewForm(dfa);
 				dfaPreviewForm.ShowDialog();
+				dfaPreviewForm.Dispose();
 			}
 		}
 

@@ -106,6 +106,7 @@ namespace RegularLanguages
 			XMLPreviewForm f = new XMLPreviewForm(sw.ToString());
 			sw.Close();
 			f.ShowDialog();
+			f.Dispose();
 		}
 	}
 }

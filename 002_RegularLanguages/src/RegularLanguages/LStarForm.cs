@@ -415,6 +415,7 @@ namespace RegularLanguages
 			lstar.KnowledgeBase.Comment = commentTextBox.Text;
 			DFAPreviewForm dfaPreviewForm = new DFAPreviewForm(lstar.Conjecture);
 			dfaPreviewForm.ShowDialog();
+			dfaPreviewForm.Dispose();
 		}
 
 		private void okButton_Click(object sender, EventArgs e)

@@ -203,6 +203,7 @@ namespace RegularLanguages
 			DialogResult dialogResult = languageForm.ShowDialog();
 			if (dialogResult == DialogResult.OK)
 				language = (languageForm as LanguageForm<char>).Language;
+			languageForm.Dispose();
 			DialogResult = dialogResult;
 		}
 	}

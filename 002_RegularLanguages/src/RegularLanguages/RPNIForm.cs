@@ -333,6 +333,7 @@ namespace RegularLanguages
 			dfa.Comment = rpni.Samples.Comment;
 			DFAPreviewForm dfaPreviewForm = new DFAPreviewForm(dfa);
 			dfaPreviewForm.ShowDialog();
+			dfaPreviewForm.Dispose();
 		}
 
 		private void addPositiveButton_Click(object sender, EventArgs e)

@@ -244,6 +244,7 @@ namespace RegularLanguages
 		{
 			RegexHelpForm regexHelpForm = new RegexHelpForm();
 			regexHelpForm.ShowDialog();
+			regexHelpForm.Dispose();
 		}
 
 		private void okButton_Click(object sender, EventArgs e)

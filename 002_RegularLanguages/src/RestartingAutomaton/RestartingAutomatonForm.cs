@@ -305,6 +305,7 @@ namespace RestartingAutomaton {
             // The language is taken even when the dialog is cancelled. The caller must check the
             // return value before using it.
             language = languageForm.Language;
+            languageForm.Dispose();
             return dialogResult == System.Windows.Forms.DialogResult.OK;
         }
 
@@ -343,6 +344,7 @@ namespace RestartingAutomaton {
                     else
                         languageListViewSubItem.Text = "null";
                 }
+                languageForm.Dispose();
             }
         }
 
@@ -550,6 +552,7 @@ namespace RestartingAutomaton {
                 ClearUI();
                 UpdateUI();
             }
+            alphabetForm.Dispose();
         }
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -618,6 +621,7 @@ namespace RestartingAutomaton {
             if (UIToData(true, true, true)) {
                 WordToWordForm wordToWordForm = new WordToWordForm(restartingAutomaton);
                 wordToWordForm.ShowDialog();
+                wordToWordForm.Dispose();
             }
         }
 
@@ -625,6 +629,7 @@ namespace RestartingAutomaton {
             if (UIToData(true, true, true)) {
                 WordToAllForm wordToAllForm = new WordToAllForm(restartingAutomaton);
                 wordToAllForm.ShowDialog();
+                wordToAllForm.Dispose();
             }
         }
 
@@ -632,12 +637,14 @@ namespace RestartingAutomaton {
             if (UIToData(true, true, true)) {
                 ServerForm serverForm = new ServerForm(restartingAutomaton);
                 serverForm.ShowDialog();
+                serverForm.Dispose();
             }
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e) {
             AboutForm aboutForm = new AboutForm();
             aboutForm.ShowDialog();
+            aboutForm.Dispose();
         }
 
         private void dFAModelerToolStripMenuItem_Click(object sender, EventArgs e) {
