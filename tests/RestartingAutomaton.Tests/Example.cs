@@ -118,6 +118,18 @@ namespace RestartingAutomaton.Tests
         }
 
         /// <summary>
+        /// Runs open, which shows a file dialog, and chooses path in it as the user's hand would.
+        /// </summary>
+        public static void ChooseFile(Action open, string path)
+        {
+            Answer<Form>(open, box => box.Text == "Open", box =>
+            {
+                box.Controls.OfType<ComboBox>().First(name => name.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                box.Controls.OfType<Button>().First(button => button.Text == "Open").PerformClick();
+            });
+        }
+
+        /// <summary>
         /// Lets the form's queued events, such as a finished background worker, run until done.
         /// </summary>
         public static void PumpUntil(Func<bool> done)

@@ -153,6 +153,45 @@ namespace RestartingAutomaton.Tests
         }
 
         [Fact]
+        public void EnterInANameBoxWithNoRuleSelectedRenamesNothing()
+        {
+            using (RestartingAutomatonForm form = new RestartingAutomatonForm())
+            {
+                form.Show();
+                typeof(RestartingAutomatonForm).GetField("alphabet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Example.Alphabet);
+                Call(form, "addAcceptingMetainstructionButton_Click", null, EventArgs.Empty);
+                Call(form, "addReducingMetainstructionButton_Click", null, EventArgs.Empty);
+                TextBox acceptingName = Example.Find<TextBox>(form, "acceptingNameTextBox");
+                TextBox reducingName = Example.Find<TextBox>(form, "reducingNameTextBox");
+
+                acceptingName.Text = "first";
+                Call(form, "acceptingNameTextBox_KeyDown", acceptingName, new KeyEventArgs(Keys.Return));
+                reducingName.Text = "second";
+                Call(form, "reducingNameTextBox_KeyDown", reducingName, new KeyEventArgs(Keys.Return));
+
+                Assert.Equal("A00", Example.Find<ListView>(form, "acceptingMetainstructionListView").Items[0].Text);
+                Assert.Equal("R00", Example.Find<ListView>(form, "reducingMetainstructionListView").Items[0].Text);
+            }
+        }
+
+        [Fact]
+        public void AFileThatIsNoAutomatonIsReportedAndOpensNothing()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "<DFA/>");
+            using (RestartingAutomatonForm form = new RestartingAutomatonForm())
+            {
+                form.Show();
+                Form error = Example.Answer<Form>(() => Example.ChooseFile(() => Call(form, "openToolStripMenuItem_Click", null, EventArgs.Empty), path),
+                    box => box.Text == "Error", box => box.Close());
+
+                Assert.NotNull(error);
+                Assert.False(Example.Find<ListView>(form, "acceptingMetainstructionListView").Enabled);
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
         public void AnEditedLanguageIsTakenFromItsDialogWhichIsThenDisposed()
         {
             using (RestartingAutomatonForm form = new RestartingAutomatonForm())
@@ -192,6 +231,22 @@ namespace RestartingAutomaton.Tests
                 Assert.False(language.Decide(new GenericString<char>("ba")));
                 Assert.False(language.Decide(GenericString<char>.EmptyWord));
             }
+        }
+
+        [Fact]
+        public void TheModelerReportsAFileThatCannotBeOpened()
+        {
+            string path = Path.GetTempFileName();
+            using (FileStream locked = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            using (DFAModelerForm form = new DFAModelerForm(Example.Alphabet))
+            {
+                form.Show();
+                Form error = Example.Answer<Form>(() => Example.ChooseFile(Example.Find<Button>(form, "loadButton").PerformClick, path),
+                    box => box.Text == "Error", box => box.Close());
+
+                Assert.NotNull(error);
+            }
+            File.Delete(path);
         }
 
         [Fact]

@@ -399,9 +399,10 @@ namespace RegularLanguages
 			if (result==DialogResult.OK)
 			{
 				XmlSerializer xmlSerializer=new XmlSerializer(typeof(DFAXML<char>));
-				FileStream fileStream=new FileStream(openFileDialog.FileName,FileMode.Open,FileAccess.Read);
+				FileStream fileStream=null;
 				try
 				{
+					fileStream=new FileStream(openFileDialog.FileName,FileMode.Open,FileAccess.Read);
 					XmlReaderSettings readerSettings=new XmlReaderSettings();
 					// No DTDs or external resources are resolved while reading.
 					readerSettings.DtdProcessing=DtdProcessing.Prohibit;
@@ -416,7 +417,8 @@ namespace RegularLanguages
 				}
 				finally
 				{
-					fileStream.Close();
+					if (fileStream!=null)
+						fileStream.Close();
 				}
 			}
 		}

@@ -443,10 +443,9 @@ namespace RestartingAutomaton {
         }
 
         private void acceptingNameTextBox_KeyDown(object sender, KeyEventArgs e) {
-            // A blank or duplicate name becomes the next free "A" name instead. The KeyDown
-            // handlers assume a selected row, because the text box is only reached with a
-            // selection or after a double-click.
-            if (e.KeyCode == System.Windows.Forms.Keys.Return)
+            // A blank or duplicate name becomes the next free "A" name instead. The text box is
+            // enabled with any alphabet, so without a selected row there is nothing to rename.
+            if (e.KeyCode == System.Windows.Forms.Keys.Return && this.acceptingMetainstructionListView.SelectedItems.Count == 1)
                 this.acceptingMetainstructionListView.SelectedItems[0].SubItems[0].Text = ListViewAddName(this.acceptingMetainstructionListView, "A", acceptingNameTextBox.Text, 0);
         }
 
@@ -456,7 +455,7 @@ namespace RestartingAutomaton {
         }
 
         private void reducingNameTextBox_KeyDown(object sender, KeyEventArgs e) {
-            if (e.KeyCode == System.Windows.Forms.Keys.Return)
+            if (e.KeyCode == System.Windows.Forms.Keys.Return && reducingMetainstructionListView.SelectedItems.Count == 1)
                 reducingMetainstructionListView.SelectedItems[0].SubItems[0].Text = ListViewAddName(reducingMetainstructionListView, "R", reducingNameTextBox.Text, 0);
         }
 
@@ -562,21 +561,29 @@ namespace RestartingAutomaton {
             System.Windows.Forms.DialogResult dialogResult = openFileDialog.ShowDialog();
             if (dialogResult == System.Windows.Forms.DialogResult.OK) {
                 XmlSerializer Serializer = new XmlSerializer(typeof(RegularLanguages.RestartingAutomatonXML<char>));
-                // Opens an existing file. The FileStream constructor throws if the file is
-                // missing.
-                System.IO.FileStream File = new System.IO.FileStream(openFileDialog.FileName, System.IO.FileMode.Open);
-                System.Xml.XmlReaderSettings readerSettings = new System.Xml.XmlReaderSettings();
-                // DTD processing and the resolver are turned off so that the file cannot pull in
-                // external entities.
-                readerSettings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
-                readerSettings.XmlResolver = null;
-                System.Xml.XmlReader reader = System.Xml.XmlReader.Create(File, readerSettings);
-                restartingAutomatonData = Serializer.Deserialize(reader) as RegularLanguages.RestartingAutomatonXML<char>;
-                reader.Close();
-                File.Close();
+                // Opens an existing file. A file that cannot be opened or read as an automaton is
+                // reported, and the stream is closed either way.
+                System.IO.FileStream File = null;
+                try {
+                    File = new System.IO.FileStream(openFileDialog.FileName, System.IO.FileMode.Open);
+                    System.Xml.XmlReaderSettings readerSettings = new System.Xml.XmlReaderSettings();
+                    // DTD processing and the resolver are turned off so that the file cannot pull
+                    // in external entities.
+                    readerSettings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
+                    readerSettings.XmlResolver = null;
+                    System.Xml.XmlReader reader = System.Xml.XmlReader.Create(File, readerSettings);
+                    restartingAutomatonData = Serializer.Deserialize(reader) as RegularLanguages.RestartingAutomatonXML<char>;
+                    reader.Close();
+                } catch {
+                    System.Windows.Forms.MessageBox.Show("Unable to deserialize the restarting automaton.", "Error");
+                    return;
+                } finally {
+                    if (File != null)
+                        File.Close();
+                }
 
                 // The deserialized object is used both as alphabet data and as automaton data. A
-                // file with the wrong root type gives null here.
+                // file with the wrong root type was reported above.
                 alphabet = new Alphabet<char>((IAlphabetData<char>)restartingAutomatonData);
                 restartingAutomaton = new RestartingAutomaton<char>((IRestartingAutomatonData<char>)restartingAutomatonData);
 
