@@ -165,9 +165,14 @@ namespace RegularLanguages
                 // The replacement must use the same alphabet; this check runs before any field
                 // changes, so a mismatch leaves the old knowledge base in place.
                 this.alphabet.CheckAlphabet(value.Alphabet);
-                this.knowledgeBase = value;
-                // The handler is not removed from a previous knowledge base, so that one can still
+                // The handler is removed from a previous knowledge base, so that one can no longer
                 // trigger rebuilds of this learner.
+                if (this.knowledgeBase != null)
+                {
+                    this.knowledgeBase.KnowledgeBaseChanged -= new KnowledgeBaseChangedEventHandler(this.LStar_OnKnowledgeBaseChanged);
+                }
+
+                this.knowledgeBase = value;
                 this.knowledgeBase.KnowledgeBaseChanged += new KnowledgeBaseChangedEventHandler(this.LStar_OnKnowledgeBaseChanged);
                 this.Rebuild();
             }
@@ -209,8 +214,12 @@ namespace RegularLanguages
         {
             get
             {
-                // Conjecture is null until CanConjecture is true, so reading it earlier fails
-                // here.
+                // Conjecture is null until CanConjecture is true.
+                if (!this.canConjecture)
+                {
+                    return null;
+                }
+
                 this.dfaCache.Comment = this.knowledgeBase.Comment;
                 return this.dfaCache;
             }

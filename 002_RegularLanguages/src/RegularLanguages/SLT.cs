@@ -161,9 +161,12 @@ namespace RegularLanguages
                     throw new InvalidProgramException("Only positive samples should be allowed.");
                 }
 
+                // The previous samples object is unsubscribed, so its later changes no longer
+                // reach this SLT; the handlers are then attached to the new one.
+                this.positiveNegativeSamples.PositiveNegativeSamplesChanged -= new PositiveNegativeSamplesChangedEventHandler(this.SLT_OnPositiveNegativeSamplesChanged);
+                this.positiveNegativeSamples.PositiveSampleAdded -= new PositiveSampleAddedEventHandler<T>(this.SLT_OnPositiveSampleAdded);
+                this.positiveNegativeSamples.NegativeSampleAdded -= new NegativeSampleAddedEventHandler<T>(this.SLT_OnNegativeSampleAdded);
                 this.positiveNegativeSamples = value;
-                // Handlers are attached to the new samples object; the previous one is not
-                // unsubscribed and still sends its events here.
                 this.InitializeEventHandlers();
                 // The pattern sets are filled again from the new samples, because the sets built
                 // from the old samples no longer apply.
@@ -184,14 +187,14 @@ namespace RegularLanguages
 
             set
             {
-                // The value is stored before it is checked, so after an exception k holds the
-                // rejected value without a Rebuild.
-                this.k = value;
-                if (this.k <= 0)
+                // The value is checked before it is stored, so a rejected value leaves k and the
+                // pattern sets as they were.
+                if (value <= 0)
                 {
                     throw new InvalidProgramException("k shold be positive.");
                 }
 
+                this.k = value;
                 this.Rebuild();
             }
         }
