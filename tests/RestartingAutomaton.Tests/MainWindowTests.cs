@@ -87,12 +87,22 @@ namespace RestartingAutomaton.Tests
             return typeof(RestartingAutomatonForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, arguments);
         }
 
+        /// <summary>
+        /// The main window shown, with the example alphabet as File > New gives it.
+        /// </summary>
+        private static RestartingAutomatonForm MainWindowWithAlphabet()
+        {
+            RestartingAutomatonForm form = new RestartingAutomatonForm();
+            form.Show();
+            typeof(RestartingAutomatonForm).GetField("alphabet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Example.Alphabet);
+            return form;
+        }
+
         [Fact]
         public void TheMainWindowRunsOnlyItsCheckedCompleteAndShorteningRules()
         {
-            using (RestartingAutomatonForm form = new RestartingAutomatonForm())
+            using (RestartingAutomatonForm form = MainWindowWithAlphabet())
             {
-                typeof(RestartingAutomatonForm).GetField("alphabet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Example.Alphabet);
                 ListView accepting = Example.Find<ListView>(form, "acceptingMetainstructionListView");
                 ListView reducing = Example.Find<ListView>(form, "reducingMetainstructionListView");
                 Call(form, "addAcceptingMetainstructionButton_Click", null, EventArgs.Empty);
@@ -126,10 +136,8 @@ namespace RestartingAutomaton.Tests
         [Fact]
         public void EnterInTheFromAndToBoxesTakesOnlyAWordOfTheAlphabetAndEmptiesTheBoxEitherWay()
         {
-            using (RestartingAutomatonForm form = new RestartingAutomatonForm())
+            using (RestartingAutomatonForm form = MainWindowWithAlphabet())
             {
-                form.Show();
-                typeof(RestartingAutomatonForm).GetField("alphabet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Example.Alphabet);
                 Call(form, "addReducingMetainstructionButton_Click", null, EventArgs.Empty);
                 ListViewItem row = Example.Find<ListView>(form, "reducingMetainstructionListView").Items[0];
                 row.Selected = true;
@@ -155,10 +163,8 @@ namespace RestartingAutomaton.Tests
         [Fact]
         public void EnterInANameBoxWithNoRuleSelectedRenamesNothing()
         {
-            using (RestartingAutomatonForm form = new RestartingAutomatonForm())
+            using (RestartingAutomatonForm form = MainWindowWithAlphabet())
             {
-                form.Show();
-                typeof(RestartingAutomatonForm).GetField("alphabet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Example.Alphabet);
                 Call(form, "addAcceptingMetainstructionButton_Click", null, EventArgs.Empty);
                 Call(form, "addReducingMetainstructionButton_Click", null, EventArgs.Empty);
                 TextBox acceptingName = Example.Find<TextBox>(form, "acceptingNameTextBox");
@@ -194,10 +200,8 @@ namespace RestartingAutomaton.Tests
         [Fact]
         public void AnEditedLanguageIsTakenFromItsDialogWhichIsThenDisposed()
         {
-            using (RestartingAutomatonForm form = new RestartingAutomatonForm())
+            using (RestartingAutomatonForm form = MainWindowWithAlphabet())
             {
-                form.Show();
-                typeof(RestartingAutomatonForm).GetField("alphabet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Example.Alphabet);
                 Call(form, "addAcceptingMetainstructionButton_Click", null, EventArgs.Empty);
                 ListViewItem.ListViewSubItem cell = Example.Find<ListView>(form, "acceptingMetainstructionListView").Items[0].SubItems[1];
                 cell.Tag = new LanguageRegex<char>(Example.Alphabet, "^a*$");
